@@ -197,6 +197,7 @@ namespace DiabloTool
             this.pageGroups.SelectedIndex = 0;
             this.pageGroups.Size = new System.Drawing.Size(675, 560);
             this.pageGroups.TabIndex = 2;
+            this.pageGroups.SelectedIndexChanged += new System.EventHandler(this.tabGroups_SelectedIndexChanged);
             // 
             // pageTypes
             // 

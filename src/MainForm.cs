@@ -396,15 +396,16 @@ namespace DiabloTool
             bool showLvl = this.checkShowLvl.Checked;
             bool combinItems = this.checkCombin.Checked;
 
-            // With item level hidden, equal items are summed into the first matching entry. That
-            // cell keeps the first entry's owner. With level shown, every item keeps its own cell.
+            // With item level hidden, equal items are summed into the first matching entry, of the
+            // same owner unless items are merged. That cell keeps the first entry's owner. With
+            // level shown, every item keeps its own cell.
             Dictionary<Item, int> dict;
             if (!showLvl)
             {
                 dict = new Dictionary<Item, int>();
                 foreach (var item in items)
                 {
-                    var existsItem = combinItems == false ? dict.FirstOrDefault(q => q.Key.Owner != item.Owner && q.Key.Equals(item, showLvl)) :
+                    var existsItem = combinItems == false ? dict.FirstOrDefault(q => q.Key.Owner == item.Owner && q.Key.Equals(item, showLvl)) :
                         dict.FirstOrDefault(q => q.Key.Equals(item, showLvl));
                     if (existsItem.Key == null)
                         dict.Add(item, item.Count);
