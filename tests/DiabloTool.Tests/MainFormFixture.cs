@@ -23,6 +23,7 @@ namespace DiabloTool.Tests
     {
         public const string SavedRealm = "Europe";
         // ItemsStore keeps its files in "data" beside the running program, here the test host.
+        // Not read from ItemsStore._root: its first use loads the store, before the files are written.
         public static readonly string DataFolder = Path.Combine(Path.GetDirectoryName(Environment.GetCommandLineArgs()[0]), "data");
 
         public const string SorcList = "玩家甲#1234|Sorc|XX..\n....|X...|" +
