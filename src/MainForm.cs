@@ -466,12 +466,15 @@ namespace DiabloTool
             StringBuilder sb = new StringBuilder();
             int last = 0;
             // Each "ÿ" plus two characters opens a span that runs until the next "ÿ".
-            // "abcÿc4Foo\nBar" gives "abc" followed by a #908858 span holding "Foo<br>Bar".
+            // "abcÿc4Foo\nBar" gives "abc" followed by a #908858 span holding "Foo<br>Bar". A code
+            // missing from the table leaves the span's colour empty, so its text keeps the cell's.
             foreach (Match match in regexProcessColor.Matches(description))
             {
+                string color;
+                colorsTableFromString.TryGetValue(match.Result("${color}"), out color);
                 sb.Append(System.Net.WebUtility.HtmlEncode(description.Substring(last, match.Index - last)));
                 sb.AppendFormat("<span style='color:{0}'>{1}</span>",
-                    colorsTableFromString[match.Result("${color}")],
+                    color,
                     System.Net.WebUtility.HtmlEncode(match.Result("${content}")));
                 last = match.Index + match.Length;
             }
@@ -605,10 +608,10 @@ namespace DiabloTool
                 // other realm's accounts.
                 treeAcounts.Nodes.Clear();
                 int pages = pageGroups.TabPages.Count;
-                // Character pages are removed from the last one down to index 2, so the removals
-                // do not shift the indices still to be visited.
+                // Character pages are disposed, which removes them with their browsers, from the
+                // last one down to index 2, so the removals do not shift the indices still to be visited.
                 for (int i = pages - 1; i >= 2; i--)
-                    pageGroups.TabPages.RemoveAt(i);
+                    pageGroups.TabPages[i].Dispose();
 
                 RefreshView(null);
             }
