@@ -310,15 +310,12 @@ namespace DiabloTool
             {
                 case WM_COPYDATA:
                     Message message = Message.Create(hWnd, msg, wParam, lParam);
-                    COPYDATASTRUCT copyData = new COPYDATASTRUCT();
-                    Type ttype = copyData.GetType();
-                    copyData = (COPYDATASTRUCT)message.GetLParam(ttype);
-                    int filed = (int)copyData.dwData;
+                    COPYDATASTRUCT copyData = (COPYDATASTRUCT)message.GetLParam(typeof(COPYDATASTRUCT));
                     // cbData is treated as a byte count and decoded as UTF-16. For example, 10
                     // bytes give 5 characters.
                     byte[] data = new byte[copyData.cbData];
-                    System.Runtime.InteropServices.Marshal.Copy(copyData.lpData, data, 0, data.Length);
-                    string content = System.Text.Encoding.Unicode.GetString(data);
+                    Marshal.Copy(copyData.lpData, data, 0, data.Length);
+                    string content = Encoding.Unicode.GetString(data);
                     AnalyseItems(content);
                     break;
             }
@@ -520,7 +517,7 @@ namespace DiabloTool
                 Character character = treeAcounts.SelectedNode.Tag as Character;
                 if (character != null)
                 {
-                    if (MessageBox.Show(string.Format("确定要删除{0}人物吗？", character.CharacterName), "确认", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBox.Show(string.Format("确定要删除{0}人物吗？", character.CharacterName), "确认", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         // Only character nodes can be deleted. Account nodes carry an Account tag
                         // and are ignored.
