@@ -301,7 +301,7 @@ namespace DiabloTool
             RefreshView(null);
 
             // Items arrive only through this window, as WM_COPYDATA handled in notifyWndHandler.
-            notiyWnd = new ItemsNotifyWnd(notifyWndClass.ToString(), new ItemsNotifyWnd.WndProc(notifyWndHandler));
+            notiyWnd = new ItemsNotifyWnd(notifyWndClass, new ItemsNotifyWnd.WndProc(notifyWndHandler));
         }
 
         private IntPtr notifyWndHandler(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
