@@ -324,56 +324,56 @@ namespace DiabloTool
 
         private string GenerateHtmlOfType(ItemQuality quailty)
         {
-            var accessor = ItemsStore.GetAllItems();
+            var items = ItemsStore.GetAllItems();
             // The Normal tab also collects None and LowQuality. This depends on those enum values
             // sorting at or below Normal.
             if (quailty == ItemQuality.Normal)
-                return GenerateHtmlFromList(accessor.Where(q => q.ItemQuality <= ItemQuality.Normal), null);
+                return GenerateHtmlFromList(items.Where(q => q.ItemQuality <= ItemQuality.Normal), null);
             else
-                return GenerateHtmlFromList(accessor.Where(q => q.ItemQuality == quailty), null);
+                return GenerateHtmlFromList(items.Where(q => q.ItemQuality == quailty), null);
         }
 
         private string GenerateHtmlOfType(ItemType type)
         {
             // Items are ordered by quality before filtering, so each type tab lists them by
             // quality.
-            var accessor = ItemsStore.GetAllItems().OrderBy(q => q.ItemQuality);
+            var items = ItemsStore.GetAllItems().OrderBy(q => q.ItemQuality);
             switch (type)
             {
                 case ItemType.Charm:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType >= 82 && q.ItemType <= 84), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType >= 82 && q.ItemType <= 84), null);
                 case ItemType.Gem:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType >= 91 && q.ItemType <= 102), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType >= 91 && q.ItemType <= 102), null);
                 case ItemType.Rune:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType == 74), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType == 74), null);
                 case ItemType.Ring:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType == 10), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType == 10), null);
                 case ItemType.Amulet:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType == 12), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType == 12), null);
                 case ItemType.Jewels:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType == 58), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType == 58), null);
                 case ItemType.HelmsAndCirclets:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType == 37 || q.ItemType == 75 || q.ItemType == 71 || q.ItemType == 72), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType == 37 || q.ItemType == 75 || q.ItemType == 71 || q.ItemType == 72), null);
                 case ItemType.Boots:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType == 15), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType == 15), null);
                 case ItemType.Belts:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType == 19), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType == 19), null);
                 case ItemType.Gloves:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType == 16), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType == 16), null);
                 case ItemType.Shields:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType == 2 || q.ItemType == 69 || q.ItemType == 70), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType == 2 || q.ItemType == 69 || q.ItemType == 70), null);
                 case ItemType.Armor:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType == 3), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType == 3), null);
                 case ItemType.Polearms:
-                    return GenerateHtmlFromList(accessor.Where(q => q.ItemType == 34), null);
+                    return GenerateHtmlFromList(items.Where(q => q.ItemType == 34), null);
                 case ItemType.OtherWeapons:
-                    return GenerateHtmlFromList(accessor.Where(q =>
+                    return GenerateHtmlFromList(items.Where(q =>
                         (q.ItemType >= 24 && q.ItemType <= 36 && q.ItemType != 34) ||
                         (q.ItemType >= 42 && q.ItemType <= 49) ||
                         (q.ItemType == 68) ||
                         (q.ItemType >= 85 && q.ItemType <= 89)), null);
                 case ItemType.OtherMisc:
-                    return GenerateHtmlFromList(accessor.Where(q =>
+                    return GenerateHtmlFromList(items.Where(q =>
                         (q.ItemType == 21) ||
                         (q.ItemType == 39)), null);
                 default:
